@@ -61,5 +61,6 @@ public class GUIirbShowroom : MonoBehaviour {
 				ToggleWorkingRange();
 			}
 		}
+		GUI.DragWindow();
 	}
 }

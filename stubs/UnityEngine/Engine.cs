@@ -87,6 +87,7 @@ namespace UnityEngine {
 		public delegate void WindowFunction(int id);
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static bool Button(Rect position, string text) { return Engine.Button(text); }
+		public static void DragWindow() { }
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return Engine.Button(image.name); }
 	}
 
