@@ -16,7 +16,7 @@ public class WeldSpotControl : MonoBehaviour {
 	public float randIntervalTime;
 	public float speed;
 
-	private float flareBrigthness;
+	private float flareBrightness;
 	private float lightBrightness;
 	private float lightLerp;
 	private float flareLerp;
@@ -30,7 +30,7 @@ public class WeldSpotControl : MonoBehaviour {
 	IEnumerator RandomizeBrightness() {
 		while(true) {
 			//Assign a new random brightness for the lens flare and light
-			flareBrigthness = Random.Range (flareBrightnessMin, flareBrightnessMax);
+			flareBrightness = Random.Range (flareBrightnessMin, flareBrightnessMax);
 			lightBrightness = Random.Range (lightBrightnessMin, lightBrightnessMax);
 
 			//Reset lerp;
@@ -59,7 +59,7 @@ public class WeldSpotControl : MonoBehaviour {
 			SetEffects(false);
 		}
 
-		flare.brightness = Mathf.Lerp(flare.brightness, flareBrigthness, flareLerp);
+		flare.brightness = Mathf.Lerp(flare.brightness, flareBrightness, flareLerp);
 		light.intensity = Mathf.Lerp(light.intensity, lightBrightness, lightLerp);
 		flareLerp += Time.deltaTime * speed;
 		lightLerp += Time.deltaTime * speed;
