@@ -20,10 +20,8 @@ public class RobotPosSwitch : MonoBehaviour {
 	/// must lie within newPosRobot, otherwise the lookup throws.
 	/// </summary>
 	public void ChangeRobotPosition(int currentPos){
-		var toNewPos  = newPosRobot[currentPos].position;
-		Quaternion rotation = newPosRobot[currentPos].rotation;
-		transform.position = toNewPos;
-		transform.rotation = rotation;
+		transform.position = newPosRobot[currentPos].position;
+		transform.rotation = newPosRobot[currentPos].rotation;
 		int i = 0;
 		foreach (GameObject platform in newPlatform){
 			i++;
